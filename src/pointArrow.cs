@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class pointArrow : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+				// Starts a new ping-pong tween on arrowPoint every frame, moving its local y to 11
+				// over 0.8 seconds.
+				iTween.MoveTo (GameObject.Find ("arrowPoint"), iTween.Hash (
+						"y", 11f,
+						"time", 0.8f,
+						"islocal", true,
+						"loopType", iTween.LoopType.pingPong,
+						"easetype", iTween.EaseType.linear
+				));
+
+	}
+
+}
