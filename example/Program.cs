@@ -81,10 +81,10 @@ public static class Program
                 Input.held = KeyCode.None;
                 break;
             case "send":
-                GameObject.Find(words[1]).SendMessage(words[2], words.Length > 3 ? int.Parse(words[3]) : null);
+                GameObject.Find(words[1])?.SendMessage(words[2], words.Length > 3 ? int.Parse(words[3]) : null);
                 break;
             case "enter":
-                GameObject.Find(words[1]).SendMessage("OnTriggerEnter", GameObject.Find(words[2]).GetComponent<Collider>());
+                GameObject.Find(words[1])?.SendMessage("OnTriggerEnter", GameObject.Find(words[2]).GetComponent<Collider>());
                 break;
             case "pref":
                 PlayerPrefs.SetInt(words[1], int.Parse(words[2]));

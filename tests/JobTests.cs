@@ -54,7 +54,8 @@ public class JobTests
 
         Assert.Matches("MainBox position \\(0.00, 10.00.*\nMore .* scale \\(1.00, 1.00.*\nPlay .* scale \\(1.10, 1.10",
             Run("send MainMenu nofunc", "wait 1.6", "show MainBox", "show More", "wait 0.2", "show Play"));
-        Assert.StartsWith("OpenURL", Run("send MainMenu moreFun", "send MainMenu yesfunc"));
+        Assert.StartsWith("OpenURL", Run("send MainMenu moreFun"));
+        Assert.Contains("scale (0.00, 0.00,", Run("key Escape", "wait 1", "show Play", "send MainMenu yesfunc"));
         Assert.True(Engine.quit);
     }
 
