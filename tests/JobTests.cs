@@ -42,7 +42,7 @@ public class JobTests
     public void MoreAndRateUsOpenTheStore()
     {
         Open("1MainMenu");
-        Assert.Matches("^OpenURL https://play.google.com/store/apps/developer.*\nOpenURL https://play.google.com/store/apps/details.*\n$", Run("send MainMenu moreFun", "send MainMenu rateUs"));
+        Assert.Matches("^OpenURL .*/developer.id=Example.*\nOpenURL .*/details.id=com.examplestudio.*\n$", Run("send MainMenu moreFun", "send MainMenu rateUs"));
     }
 
     [Fact]
