@@ -4,13 +4,8 @@ public class pointArrow : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	
-	}
-	
-	// Update is called once per frame
-	void Update () {
-				// Starts a new ping-pong tween on arrowPoint every frame, moving its local y to 11
-				// over 0.8 seconds.
+				// Starts a ping-pong tween on arrowPoint, moving its local y to 11 and back every
+				// 0.8 seconds.
 				iTween.MoveTo (GameObject.Find ("arrowPoint"), iTween.Hash (
 						"y", 11f,
 						"time", 0.8f,
@@ -18,6 +13,10 @@ public class pointArrow : MonoBehaviour {
 						"loopType", iTween.LoopType.pingPong,
 						"easetype", iTween.EaseType.linear
 				));
+	}
+	
+	// Update is called once per frame
+	void Update () {
 
 	}
 

@@ -125,10 +125,10 @@ public class JobTests
     }
 
     [Fact]
-    public void ArrowMovesToEleven()
+    public void ArrowMovesToElevenAndBack()
     {
         Open("3gamePlay");
-        Assert.Contains("position (0.00, 11.00,", Run("wait 6", "show arrowPoint"));
+        Assert.Matches("\\(0.00, 11.00,.*\n.*\\(0.00, 0.00,", Run("wait 0.82", "show arrowPoint", "wait 0.8", "show arrowPoint"));
     }
 
     [Fact]
