@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 // One class, so the tests take the engine's static state one at a time.
-public class JobTests
+public class GameTests
 {
     static void Open(string scene)
     {
